@@ -164,15 +164,15 @@ namespace PiggybackControl
             GetStatus();
             ShowStatus();
 
-            // A failure in the home-finding script is shown in the homing status and does not stop
-            // the rest of the refresh.
+            // A failure in the home-finding script becomes the controller's homing status, which the
+            // next tick shows, and does not stop the rest of the refresh.
             try
             {
                 YieldScript.Step(ref _findHomeScript);
             }
             catch (Exception ex)
             {
-                _homeStatus = "FAILED: " + ex.Message;
+                _homeStatus = _piggyback.HomeStatus = "FAILED: " + ex.Message;
             }
 
             // Runs after GetStatus so the target is from this tick. _hasValidData stops a goto

@@ -23,7 +23,7 @@ namespace PiggybackControl
 
         public void Connect()
         {
-            _elmo.ConnectUdp("192.168.10.43", 5001);   // Elmo port = 5001
+            _elmo.ConnectUdp(Environment.GetEnvironmentVariable("ELMO_ADDRESS") ?? "192.168.10.43", 5001);   // Elmo port = 5001
             // The timeout is set after connecting and before the first SetValue, so every setup
             // command uses it.
             _elmo.DefaultTimeoutMsec = 1500;
