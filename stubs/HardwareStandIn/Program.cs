@@ -16,8 +16,8 @@ namespace HardwareStandIn
             using (new ElmoDriveStandIn(startPosition))
             using (new Pwi4StandIn(startAltitude))
             {
-                Console.WriteLine("Elmo drive stand-in on UDP 127.0.0.1:5001 at {0} counts; PWI4 stand-in on {1} at {2} degs",
-                    startPosition, Pwi4StandIn.Prefix, startAltitude);
+                Console.WriteLine("Elmo drive stand-in on UDP 127.0.0.1:{0} at {1} counts; PWI4 stand-in on {2} at {3} degs",
+                    ElmoDriveStandIn.Port, startPosition, Pwi4StandIn.Prefix, startAltitude);
                 Thread.Sleep(Timeout.Infinite);
             }
         }

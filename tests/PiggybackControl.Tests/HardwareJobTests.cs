@@ -21,7 +21,7 @@ namespace PiggybackControl.Tests
         Pwi4StandIn _pwi4;
         PiggybackMainForm _form;
 
-        PiggybackMainForm Connect(int drivePosition, double altitudeDegs = 45)
+        void Connect(int drivePosition, double altitudeDegs = 45)
         {
             Environment.SetEnvironmentVariable("ELMO_ADDRESS", "127.0.0.1");
             _drive = new ElmoDriveStandIn(drivePosition);
@@ -29,7 +29,6 @@ namespace PiggybackControl.Tests
             _form = ShowForm();
             Click(_form, "buttonConnect");
             Tick(_form);
-            return _form;
         }
 
         public void Dispose()
