@@ -247,7 +247,10 @@ namespace PiggybackControl
             AppendStatus("Dist from target (counts)", discrepancyCounts.ToString("0.0"));
             AppendStatus("Homing status", _homeStatus);
 
-            textBoxStatus.Text = sb.ToString();
+            // After a failed read while connected, the box keeps GetStatus's error in place of the
+            // zeroed readings.
+            if (_hasValidData || !_piggyback.IsConnected)
+                textBoxStatus.Text = sb.ToString();
 
             // Local helper that writes into sb; one "name: value" line per call.
             void AppendStatus(string name, object value)

@@ -91,6 +91,12 @@ namespace PiggybackControl.Tests
             MoveTelescope(41.25);
             Tick(_form);
             Assert.Contains("Tele atitude (degs): 41.25000", Status(_form));
+
+            // PWI4 stops answering: its error is shown, not zeroed readings.
+            _pwi4.Dispose();
+            Tick(_form);
+            Assert.DoesNotContain("Tele atitude", Status(_form));
+            Assert.NotEmpty(Status(_form));
         }
 
         [Fact]
