@@ -73,8 +73,7 @@ namespace PiggybackControl
 
         private ElmoStatusRegister GetStatusRegister()
         {
-            var statReg = _elmo.GetInt("SR");
-            return new ElmoStatusRegister(statReg);
+            return new ElmoStatusRegister(_elmo.GetInt("SR"));
         }
 
         private int GetHomeMoveDirection() {
